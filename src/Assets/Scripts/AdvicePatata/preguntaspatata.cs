@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public partial class preguntaspatata : UnityEngine.MonoBehaviour
+{
+    public void Main()
+    {
+    }
+}
