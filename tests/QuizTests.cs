@@ -13,7 +13,8 @@ public class QuizTests
 
     static void Hasta(Func<bool> condicion)
     {
-        for (int i = 0; i < 30000 && !condicion(); i++) Engine.Frame();
+        var frames = 0;
+        do Engine.Frame(); while (!condicion() && ++frames < 30000);
         Assert.True(condicion());
     }
 
