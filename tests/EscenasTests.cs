@@ -92,6 +92,11 @@ public class EscenasTests
         Assert.Equal(2, Engine.scene);
         Esperar(0.2f);
         Assert.Equal(3, Engine.scene);
+
+        Cargar(2, 10);
+        Engine.Frame();
+        Assert.Equal(10f, Script<mapa>().PosicionPapa.position.y);
+        Assert.Equal(0, PlayerPrefs.GetInt("Nivel") + mapa.nivel);
     }
 
     [Fact]

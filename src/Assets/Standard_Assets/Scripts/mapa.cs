@@ -20,7 +20,7 @@ public class mapa : UnityEngine.MonoBehaviour {
         if (nivel == 7) GetComponent<UnityEngine.GUIText>().text = "Nivel 7 - La montaña";
         if (nivel == 8) GetComponent<UnityEngine.GUIText>().text = "Nivel 8 - Camino a la ciudad";
         if (nivel == 9) GetComponent<UnityEngine.GUIText>().text = "Nivel 9 - La ciudad";
-        if (nivel == 10) UnityEngine.PlayerPrefs.GetInt("Nivel", 0);
+        if (nivel == 10) UnityEngine.PlayerPrefs.SetInt("Nivel", nivel = 0);
         yield return new UnityEngine.WaitForSeconds(3f);
         UnityEngine.AsyncOperation @async = UnityEngine.Application.LoadLevelAsync(destinoMapa);
         yield return @async;
