@@ -96,7 +96,7 @@ public class EscenasTests
         Cargar(2, 10);
         Engine.Frame();
         Assert.Equal(10f, Script<mapa>().PosicionPapa.position.y);
-        Assert.Equal(0, PlayerPrefs.GetInt("Nivel") + mapa.nivel);
+        Assert.Equal((0, 0), (PlayerPrefs.GetInt("Nivel"), mapa.nivel));
     }
 
     [Fact]
