@@ -226,7 +226,7 @@ public class preguntasRespuestas : MonoBehaviour
 	public virtual IEnumerator publi()
 	{
 		PlayerPrefs.SetInt("Publicidad", 1);
-		yield return new WaitForSeconds((float)0.5);
+		yield return new WaitForSeconds(0.5f);
 		PlayerPrefs.SetInt("Publicidad", 2);
 	}
 
@@ -241,14 +241,14 @@ public class preguntasRespuestas : MonoBehaviour
 		ganar = true;
 		cuentaAtras.velocidad = 0;
 		audio.Stop();
-		yield return new WaitForSeconds((float)0.3);
+		yield return new WaitForSeconds(0.3f);
 		if (sonidoFin == c)
 			sonidoGanar.Play();
 		papa1.SetActive(false);
 		papa2.SetActive(false);
 		papa3.SetActive(false);
 		botonesPreguntas = false;
-		yield return new WaitForSeconds((float)0.8);
+		yield return new WaitForSeconds(0.8f);
 		PantallaGanar.SetActive(true);
 	}
 
@@ -264,13 +264,13 @@ public class preguntasRespuestas : MonoBehaviour
 		if (sonidoFin == c)
 			sonidoPerder.Play();
 		cuentaAtras.tiempo = 30;
-		yield return new WaitForSeconds((float)0.3);
+		yield return new WaitForSeconds(0.3f);
 		papa1.SetActive(false);
 		papa2.SetActive(false);
 		papa3.SetActive(false);
 		explosion.SetActive(true);
 		botonesPreguntas = false;
-		yield return new WaitForSeconds((float)0.8);
+		yield return new WaitForSeconds(0.8f);
 		PantallaPerder.SetActive(true);
 		explosion.SetActive(false);
 	}
@@ -283,15 +283,15 @@ public class preguntasRespuestas : MonoBehaviour
 
 	public virtual IEnumerator elegirPregunta()
 	{
-		yield return new WaitForSeconds((float)0.003);
+		yield return new WaitForSeconds(0.003f);
 		pregunta = preguntaspatata.N["preguntas"][numeroAleatorio]["pregunta"];
-		yield return new WaitForSeconds((float)0.002);
+		yield return new WaitForSeconds(0.002f);
 		resp1 = preguntaspatata.N["preguntas"][numeroAleatorio]["resp1"];
-		yield return new WaitForSeconds((float)0.001);
+		yield return new WaitForSeconds(0.001f);
 		resp2 = preguntaspatata.N["preguntas"][numeroAleatorio]["resp2"];
-		yield return new WaitForSeconds((float)0.001);
+		yield return new WaitForSeconds(0.001f);
 		resp3 = preguntaspatata.N["preguntas"][numeroAleatorio]["resp3"];
-		yield return new WaitForSeconds((float)0.001);
+		yield return new WaitForSeconds(0.001f);
 		resp4 = preguntaspatata.N["preguntas"][numeroAleatorio]["resp4"];
 		elegir = true;
 	}
@@ -300,21 +300,21 @@ public class preguntasRespuestas : MonoBehaviour
 	{
 		congelar.SetActive(true);
 		cuentaAtras.velocidad = 0.2f;
-		testVelocidad.animacionBarra.speed = (float) 0;
-		cuentaAtras.animacionNumeros.speed = (float) 0;
+		testVelocidad.animacionBarra.speed = 0f;
+		cuentaAtras.animacionNumeros.speed = 0f;
 		powerUp1.SetActive(false);
 		yield return new WaitForSeconds(5);
 		congelar.SetActive(false);
 		cuentaAtras.velocidad = 1f;
-		testVelocidad.animacionBarra.speed = (float) 1;
-		cuentaAtras.animacionNumeros.speed = (float) 1;
+		testVelocidad.animacionBarra.speed = 1f;
+		cuentaAtras.animacionNumeros.speed = 1f;
 	}
 
 	public virtual IEnumerator incorrecta()
 	{
 		sonidoIncorrecto.Play();
 		incorrecto.SetActive(true);
-		yield return new WaitForSeconds((float)0.6);
+		yield return new WaitForSeconds(0.6f);
 		incorrecto.SetActive(false);
 		preguntasIncorrectas++;
 		preguntasInCorrectasTotales = preguntasIncorrectas;
@@ -370,12 +370,12 @@ public class preguntasRespuestas : MonoBehaviour
 			luz5.SetActive(true);
 		if (preguntasCorrectas == 6)
 			StartCoroutine_Auto(cambiarNivel());
-		yield return new WaitForSeconds((float)0.05);
+		yield return new WaitForSeconds(0.05f);
 		OrdenAleatorio = UnityEngine.Random.Range(0, 10);
 		buscarPregunta();
 		elegir = false;
 		correcto.SetActive(true);
-		yield return new WaitForSeconds((float)0.5);
+		yield return new WaitForSeconds(0.5f);
 		correcto.SetActive(false);
 	}
 
@@ -513,49 +513,49 @@ public class preguntasRespuestas : MonoBehaviour
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 1) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 1))
 		{
 			Respuesta1Correcta.SetActive(true);
-			yield return new WaitForSeconds((float)0.3);
+			yield return new WaitForSeconds(0.3f);
 			Respuesta1Correcta.SetActive(false);
 		}
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 1) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 0))
 		{
 			Respuesta1inCorrecta.SetActive(true);
-			yield return new WaitForSeconds((float)0.3);
+			yield return new WaitForSeconds(0.3f);
 			Respuesta1inCorrecta.SetActive(false);
 		}
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 2) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 1))
 		{
 			Respuesta3Correcta.SetActive(true);
-			yield return new WaitForSeconds((float)0.3);
+			yield return new WaitForSeconds(0.3f);
 			Respuesta3Correcta.SetActive(false);
 		}
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 2) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 0))
 		{
 			Respuesta3inCorrecta.SetActive(true);
-			yield return new WaitForSeconds((float)0.3);
+			yield return new WaitForSeconds(0.3f);
 			Respuesta3inCorrecta.SetActive(false);
 		}
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 3) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 1))
 		{
 			Respuesta2Correcta.SetActive(true);
-			yield return new WaitForSeconds((float)0.3);
+			yield return new WaitForSeconds(0.3f);
 			Respuesta2Correcta.SetActive(false);
 		}
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 3) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 0))
 		{
 			Respuesta2inCorrecta.SetActive(true);
-			yield return new WaitForSeconds((float)0.3);
+			yield return new WaitForSeconds(0.3f);
 			Respuesta2inCorrecta.SetActive(false);
 		}
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 4) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 1))
 		{
 			Respuesta4Correcta.SetActive(true);
-			yield return new WaitForSeconds((float)0.3);
+			yield return new WaitForSeconds(0.3f);
 			Respuesta4Correcta.SetActive(false);
 		}
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 4) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 0))
 		{
 			Respuesta4inCorrecta.SetActive(true);
-			yield return new WaitForSeconds((float)0.3);
+			yield return new WaitForSeconds(0.3f);
 			Respuesta4inCorrecta.SetActive(false);
 		}
 	}

@@ -13,8 +13,8 @@ public class testVelocidad : MonoBehaviour
 
     public void Start()
     {
-        animacionBarra = (Animator)gameObject.GetComponent(typeof(Animator));
-        animacionBarra.speed = (float)1;
+        animacionBarra = gameObject.GetComponent<Animator>();
+        animacionBarra.speed = 1f;
     }
 
     public void Main()
