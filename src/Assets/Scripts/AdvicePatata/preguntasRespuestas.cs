@@ -232,7 +232,6 @@ public class preguntasRespuestas : MonoBehaviour
 
 	public virtual IEnumerator cambiarNivel()
 	{
-		const  bool c = true;
 		StartCoroutine_Auto(publi());
 		cuentaAtras.tiempo = 30;
 		sonidoFin = true;
@@ -242,7 +241,7 @@ public class preguntasRespuestas : MonoBehaviour
 		cuentaAtras.velocidad = 0;
 		audio.Stop();
 		yield return new WaitForSeconds(0.3f);
-		if (sonidoFin == c)
+		if (sonidoFin)
 			sonidoGanar.Play();
 		papa1.SetActive(false);
 		papa2.SetActive(false);
@@ -254,14 +253,13 @@ public class preguntasRespuestas : MonoBehaviour
 
 	public virtual IEnumerator finpartida()
 	{
-		const  bool c = true;
 		StartCoroutine_Auto(publi());
 		PlayerPrefs.SetInt("Ranking", 1);
 		cuentaAtras.velocidad = 0;
 		audio.Stop();
 		if (!(cuentaAtras.tiempo > 0))
 			sonidoFin = true;
-		if (sonidoFin == c)
+		if (sonidoFin)
 			sonidoPerder.Play();
 		cuentaAtras.tiempo = 30;
 		yield return new WaitForSeconds(0.3f);
@@ -381,23 +379,22 @@ public class preguntasRespuestas : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		const  bool c = true;
-		if (elegir == c)
+		if (elegir)
 		{
 			GUI.skin = Skin;
 			GUI.skin.label.fontSize = Screen.width / 14;
 			GUI.skin.button.fontSize = Screen.width / 20;
-			if (botonesPreguntas == c)
+			if (botonesPreguntas)
 			{
 				GUI.Label(new Rect(0.1f * Screen.width * posicionPregunta.x, 0.8f * Screen.height * posicionPregunta.y, 0.2f * Screen.width * tamanoPregunta.x, 0.1f * Screen.height * tamanoPregunta.y), pregunta);
-				if (botonPowerUp1 == c && GUI.Button(new Rect(0.1f * Screen.width * posicionPU1.x, 0.8f * Screen.height * posicionPU1.y, 0.2f * Screen.width * tamanoPU1.x, 0.1f * Screen.height * tamanoPU1.y), string.Empty))
+				if (botonPowerUp1 && GUI.Button(new Rect(0.1f * Screen.width * posicionPU1.x, 0.8f * Screen.height * posicionPU1.y, 0.2f * Screen.width * tamanoPU1.x, 0.1f * Screen.height * tamanoPU1.y), string.Empty))
 				{
 					sonidoPW1.Play();
 					botonPowerUp1 = false;
 					botonPowerUp1Usado = true;
 					StartCoroutine_Auto(congelarTiempo());
 				}
-				if (botonPowerUp2 == c && GUI.Button(new Rect(0.1f * Screen.width * posicionPU2.x, 0.8f * Screen.height * posicionPU2.y, 0.2f * Screen.width * tamanoPU2.x, 0.1f * Screen.height * tamanoPU2.y), string.Empty))
+				if (botonPowerUp2 && GUI.Button(new Rect(0.1f * Screen.width * posicionPU2.x, 0.8f * Screen.height * posicionPU2.y, 0.2f * Screen.width * tamanoPU2.x, 0.1f * Screen.height * tamanoPU2.y), string.Empty))
 				{
 					sonidoPW2.Play();
 					botonPowerUp2 = false;
@@ -499,7 +496,7 @@ public class preguntasRespuestas : MonoBehaviour
 			}
 			else
 			{
-				if (ganar == c)
+				if (ganar)
 					if (GUI.Button(new Rect(0.1f * Screen.width * PosicionBotonGanar.x, 0.8f * Screen.height * PosicionBotonGanar.y, 0.2f * Screen.width * TamanoBotonGanar.x, 0.1f * Screen.height * TamanoBotonGanar.y), string.Empty))
 						Application.LoadLevel(2);
 				if (GUI.Button(new Rect(0.1f * Screen.width * PosicionBotonPerder.x, 0.8f * Screen.height * PosicionBotonPerder.y, 0.2f * Screen.width * TamanoBotonPerder.x, 0.1f * Screen.height * TamanoBotonPerder.y), string.Empty))
