@@ -1,13 +1,5 @@
-// Stand-in for UnityScript's runtime libraries (Boo.Lang and UnityScript.Lang), which ship inside Unity:
-// only the members that the decompiled scripts call.
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        public static bool EqualityOperator(object lhs, object rhs) => Equals(lhs, rhs);
-    }
-}
-
+// Stand-in for UnityScript's runtime library (UnityScript.Lang), which ships inside Unity: only the members that the
+// scripts call.
 namespace UnityScript.Lang
 {
     public static class UnityBuiltins

@@ -1,8 +1,5 @@
-using Boo.Lang;
 using UnityEngine;
-using System;
 using System.Collections;
-using System.Collections.Generic;
 
 [System.Serializable]
 public class preguntasRespuestas : MonoBehaviour
@@ -93,7 +90,7 @@ public class preguntasRespuestas : MonoBehaviour
 	public bool sonidoFin;
 	public int preguntasAcertadasSeguidas;
 	public int preguntasCorrectasTotales;
-	public object preguntasInCorrectasTotales;
+	public int preguntasInCorrectasTotales;
 
 	public virtual void Start()
 	{
@@ -406,22 +403,22 @@ public class preguntasRespuestas : MonoBehaviour
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR1.x, 0.8f * Screen.height * posicionR1.y, 0.2f * Screen.width * tamanoR1.x, 0.1f * Screen.height * tamanoR1.y), resp1))
 					{
 						StartCoroutine_Auto(correcta());
-						StartCoroutine_Auto(mostrarFondo((object)1, (object)1));
+						StartCoroutine_Auto(mostrarFondo(1, 1));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR2.x, 0.8f * Screen.height * posicionR2.y, 0.2f * Screen.width * tamanoR2.x, 0.1f * Screen.height * tamanoR2.y), resp2))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)2, (object)0));
+						StartCoroutine_Auto(mostrarFondo(2, 0));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR3.x, 0.8f * Screen.height * posicionR3.y, 0.2f * Screen.width * tamanoR3.x, 0.1f * Screen.height * tamanoR3.y), resp3))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)3, (object)0));
+						StartCoroutine_Auto(mostrarFondo(3, 0));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR4.x, 0.8f * Screen.height * posicionR4.y, 0.2f * Screen.width * tamanoR4.x, 0.1f * Screen.height * tamanoR4.y), resp4))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)4, (object)0));
+						StartCoroutine_Auto(mostrarFondo(4, 0));
 					}
 				}
 				else if (OrdenAleatorio >= 3 && OrdenAleatorio <= 5)
@@ -429,22 +426,22 @@ public class preguntasRespuestas : MonoBehaviour
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR1.x, 0.8f * Screen.height * posicionR1.y, 0.2f * Screen.width * tamanoR1.x, 0.1f * Screen.height * tamanoR1.y), resp2))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)1, (object)0));
+						StartCoroutine_Auto(mostrarFondo(1, 0));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR2.x, 0.8f * Screen.height * posicionR2.y, 0.2f * Screen.width * tamanoR2.x, 0.1f * Screen.height * tamanoR2.y), resp4))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)2, (object)0));
+						StartCoroutine_Auto(mostrarFondo(2, 0));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR3.x, 0.8f * Screen.height * posicionR3.y, 0.2f * Screen.width * tamanoR3.x, 0.1f * Screen.height * tamanoR3.y), resp1))
 					{
 						StartCoroutine_Auto(correcta());
-						StartCoroutine_Auto(mostrarFondo((object)3, (object)1));
+						StartCoroutine_Auto(mostrarFondo(3, 1));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR4.x, 0.8f * Screen.height * posicionR4.y, 0.2f * Screen.width * tamanoR4.x, 0.1f * Screen.height * tamanoR4.y), resp3))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)4, (object)0));
+						StartCoroutine_Auto(mostrarFondo(4, 0));
 					}
 				}
 				else if (OrdenAleatorio >= 6 && OrdenAleatorio <= 8)
@@ -452,22 +449,22 @@ public class preguntasRespuestas : MonoBehaviour
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR1.x, 0.8f * Screen.height * posicionR1.y, 0.2f * Screen.width * tamanoR1.x, 0.1f * Screen.height * tamanoR1.y), resp3))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)1, (object)0));
+						StartCoroutine_Auto(mostrarFondo(1, 0));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR2.x, 0.8f * Screen.height * posicionR2.y, 0.2f * Screen.width * tamanoR2.x, 0.1f * Screen.height * tamanoR2.y), resp2))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)2, (object)0));
+						StartCoroutine_Auto(mostrarFondo(2, 0));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR3.x, 0.8f * Screen.height * posicionR3.y, 0.2f * Screen.width * tamanoR3.x, 0.1f * Screen.height * tamanoR3.y), resp4))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)3, (object)0));
+						StartCoroutine_Auto(mostrarFondo(3, 0));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR4.x, 0.8f * Screen.height * posicionR4.y, 0.2f * Screen.width * tamanoR4.x, 0.1f * Screen.height * tamanoR4.y), resp1))
 					{
 						StartCoroutine_Auto(correcta());
-						StartCoroutine_Auto(mostrarFondo((object)4, (object)1));
+						StartCoroutine_Auto(mostrarFondo(4, 1));
 					}
 				}
 				else
@@ -475,22 +472,22 @@ public class preguntasRespuestas : MonoBehaviour
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR1.x, 0.8f * Screen.height * posicionR1.y, 0.2f * Screen.width * tamanoR1.x, 0.1f * Screen.height * tamanoR1.y), resp4))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)1, (object)0));
+						StartCoroutine_Auto(mostrarFondo(1, 0));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR2.x, 0.8f * Screen.height * posicionR2.y, 0.2f * Screen.width * tamanoR2.x, 0.1f * Screen.height * tamanoR2.y), resp1))
 					{
 						StartCoroutine_Auto(correcta());
-						StartCoroutine_Auto(mostrarFondo((object)2, (object)1));
+						StartCoroutine_Auto(mostrarFondo(2, 1));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR3.x, 0.8f * Screen.height * posicionR3.y, 0.2f * Screen.width * tamanoR3.x, 0.1f * Screen.height * tamanoR3.y), resp2))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)3, (object)0));
+						StartCoroutine_Auto(mostrarFondo(3, 0));
 					}
 					if (GUI.Button(new Rect(0.1f * Screen.width * posicionR4.x, 0.8f * Screen.height * posicionR4.y, 0.2f * Screen.width * tamanoR4.x, 0.1f * Screen.height * tamanoR4.y), resp3))
 					{
 						StartCoroutine_Auto(incorrecta());
-						StartCoroutine_Auto(mostrarFondo((object)4, (object)0));
+						StartCoroutine_Auto(mostrarFondo(4, 0));
 					}
 				}
 			}
@@ -505,51 +502,51 @@ public class preguntasRespuestas : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator mostrarFondo(object n, object c)
+	public virtual IEnumerator mostrarFondo(int n, int c)
 	{
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 1) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 1))
+		if (n == 1 && c == 1)
 		{
 			Respuesta1Correcta.SetActive(true);
 			yield return new WaitForSeconds(0.3f);
 			Respuesta1Correcta.SetActive(false);
 		}
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 1) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 0))
+		if (n == 1 && c == 0)
 		{
 			Respuesta1inCorrecta.SetActive(true);
 			yield return new WaitForSeconds(0.3f);
 			Respuesta1inCorrecta.SetActive(false);
 		}
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 2) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 1))
+		if (n == 2 && c == 1)
 		{
 			Respuesta3Correcta.SetActive(true);
 			yield return new WaitForSeconds(0.3f);
 			Respuesta3Correcta.SetActive(false);
 		}
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 2) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 0))
+		if (n == 2 && c == 0)
 		{
 			Respuesta3inCorrecta.SetActive(true);
 			yield return new WaitForSeconds(0.3f);
 			Respuesta3inCorrecta.SetActive(false);
 		}
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 3) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 1))
+		if (n == 3 && c == 1)
 		{
 			Respuesta2Correcta.SetActive(true);
 			yield return new WaitForSeconds(0.3f);
 			Respuesta2Correcta.SetActive(false);
 		}
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 3) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 0))
+		if (n == 3 && c == 0)
 		{
 			Respuesta2inCorrecta.SetActive(true);
 			yield return new WaitForSeconds(0.3f);
 			Respuesta2inCorrecta.SetActive(false);
 		}
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 4) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 1))
+		if (n == 4 && c == 1)
 		{
 			Respuesta4Correcta.SetActive(true);
 			yield return new WaitForSeconds(0.3f);
 			Respuesta4Correcta.SetActive(false);
 		}
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(n, 4) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(c, 0))
+		if (n == 4 && c == 0)
 		{
 			Respuesta4inCorrecta.SetActive(true);
 			yield return new WaitForSeconds(0.3f);
