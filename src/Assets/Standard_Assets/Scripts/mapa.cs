@@ -22,8 +22,7 @@ public class mapa : UnityEngine.MonoBehaviour {
         if (nivel == 9) GetComponent<UnityEngine.GUIText>().text = "Nivel 9 - La ciudad";
         if (nivel == 10) UnityEngine.PlayerPrefs.SetInt("Nivel", nivel = 0);
         yield return new UnityEngine.WaitForSeconds(3f);
-        UnityEngine.AsyncOperation @async = UnityEngine.Application.LoadLevelAsync(destinoMapa);
-        yield return @async;
+        yield return UnityEngine.Application.LoadLevelAsync(destinoMapa);
     }
     public virtual void Main() {
     }
